@@ -37,9 +37,11 @@ namespace Plugin.Extension.Tests
                 l.Error(new InvalidOperationException("boom"), "failed");
                 l.Error("plain");
                 l.Verbose("trace");
+                l.Fatal(new InvalidOperationException("crash"), "fatal");
             });
 
-            Assert.Equal(new[] { "ERROR failed", "System.InvalidOperationException: boom", "ERROR plain", "WARN trace", "" }, lines);
+            Assert.Equal(new[] { "ERROR failed", "System.InvalidOperationException: boom", "ERROR plain", "WARN trace", "ERROR fatal",
+                "System.InvalidOperationException: crash", "" }, lines);
         }
 
         [Fact]

@@ -18,21 +18,21 @@ namespace Plugin.Extension.LogEventSinks
         }
 
         /// <summary>
-        /// Error with an exception is checked first so the exception reaches the terminal log;
+        /// Error or Fatal with an exception is checked first so the exception reaches the terminal log;
         /// plain errors follow without it.
         /// </summary>
         public void Emit(LogEvent logEvent)
         {
             var message = logEvent.RenderMessage(_formatProvider);
 
-            if (logEvent.Level == LogEventLevel.Error && logEvent.Exception != null)
+            if (logEvent.Level >= LogEventLevel.Error && logEvent.Exception != null)
             {
                 PluginContext.Log.Error(message, logEvent.Exception);
 
                 return;
             }
 
-            if (logEvent.Level == LogEventLevel.Error)
+            if (logEvent.Level >= LogEventLevel.Error)
             {
                 PluginContext.Log.Error(message);
 
@@ -46,8 +46,8 @@ namespace Plugin.Extension.LogEventSinks
                 return;
             }
 
-            // Every other level, including Verbose, Debug, Warning and Fatal, lands here as a
-            // warning, since only Error and Information map directly.
+            // Every other level, including Verbose, Debug and Warning, lands here as a
+            // warning, since only Error, Fatal and Information map directly.
             PluginContext.Log.Warn(message);
         }
     }
